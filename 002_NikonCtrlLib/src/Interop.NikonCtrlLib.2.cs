@@ -17,6 +17,15 @@ namespace NikonCtrlLib
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
 
+        [global::System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern bool ShowCross
+        {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+
         /// <summary>
         /// Each DispId must match the id the COM control publishes for that member. Calls are bound
         /// by these numbers, so renumbering or reordering members here would route calls to the

@@ -61,6 +61,8 @@ namespace NikonCtrlLib
 		/// </summary>
 		[DispId(-552)]
 		void AboutBox();
+		[DispId(1)]
+		bool ShowCross { get; set; }
 		[DispId(5)]
 		int GetDevicesCount();
 		[DispId(6)]

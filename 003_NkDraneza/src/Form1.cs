@@ -47,13 +47,13 @@ namespace NkDraneza
                         txtPath.Text != "" ? txtPath.Text : Application.StartupPath,
                         txtFileName.Text != "" ? txtFileName.Text : "Image_###.jpg",
                         txtStartNum.Text != "" ? Convert.ToInt32(txtStartNum.Text) : 1);
-                    txtLens.Text = axNikonCtrl1.GetPropertyString(NikonCtrlLib._NkStringPropertyID.spLensID);
-                    txtModule.Text = axNikonCtrl1.GetPropertyString(NikonCtrlLib._NkStringPropertyID.spModuleName);
+                    txtLens.Text = axNikonCtrl1.GetPropertyString(NikonCtrlLib._NkStringPropertyID.kNkPropID_LensInfo);
+                    txtModule.Text = axNikonCtrl1.GetPropertyString(NikonCtrlLib._NkStringPropertyID.kNkPropID_Name);
                     txtBatteryLevel.Text = axNikonCtrl1.GetBatteryLevel().ToString();
                     // Assigning Checked fires the handler only when the value changes. The next
                     // line writes the lock state back, so the control receives it either way.
-                    chkLockCamera.Checked = axNikonCtrl1.GetPropertyBool(NikonCtrlLib._NkBoolPropertyID.bpLockCameraDevice);
-                    axNikonCtrl1.SetPropertyBool(NikonCtrlLib._NkBoolPropertyID.bpLockCameraDevice, chkLockCamera.Checked);
+                    chkLockCamera.Checked = axNikonCtrl1.GetPropertyBool(NikonCtrlLib._NkBoolPropertyID.kNkPropID_LockCamera);
+                    axNikonCtrl1.SetPropertyBool(NikonCtrlLib._NkBoolPropertyID.kNkPropID_LockCamera, chkLockCamera.Checked);
                     axNikonCtrl1.SetVideoDisplayMethod(1);
 
                     // This fires chkShowCross_CheckedChanged, which writes the same value back to
@@ -105,32 +105,32 @@ namespace NkDraneza
 
         private void btnFar3_Click(object sender, EventArgs e)
         {
-            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.drvVeryFarFine);
+            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.kNkEvfDriveLens_Far3);
         }
 
         private void btnFar2_Click(object sender, EventArgs e)
         {
-            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.drvFarFine);
+            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.kNkEvfDriveLens_Far2);
         }
 
         private void btnFar1_Click(object sender, EventArgs e)
         {
-            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.drvVeryFarCoarse);
+            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.kNkEvfDriveLens_Far1);
         }
 
         private void btnNear1_Click(object sender, EventArgs e)
         {
-            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.drvVeryNearFine);
+            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.kNkEvfDriveLens_Near1);
         }
 
         private void btnNear2_Click(object sender, EventArgs e)
         {
-            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.drvNearFine);
+            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.kNkEvfDriveLens_Near2);
         }
 
         private void btnNear3_Click(object sender, EventArgs e)
         {
-            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.drvVeryNearCoarse);
+            axNikonCtrl1.DriveLens(NikonCtrlLib._NkDriveLens.kNkEvfDriveLens_Near3);
         }
 
         private void btnAF_Click(object sender, EventArgs e)
@@ -140,7 +140,7 @@ namespace NkDraneza
 
         private void chkLockCamera_CheckedChanged(object sender, EventArgs e)
         {
-            axNikonCtrl1.SetPropertyBool(NikonCtrlLib._NkBoolPropertyID.bpLockCameraDevice, chkLockCamera.Checked);
+            axNikonCtrl1.SetPropertyBool(NikonCtrlLib._NkBoolPropertyID.kNkPropID_LockCamera, chkLockCamera.Checked);
         }
 
         private void chkShowCross_CheckedChanged(object sender, EventArgs e)
