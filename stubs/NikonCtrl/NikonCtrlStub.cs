@@ -80,7 +80,12 @@ namespace NikonCtrl
         {
             if (connected == null)
                 return "";
-            return propertyID == _NkStringPropertyID.kNkPropID_LensInfo ? connected.Lens : connected.Model;
+            switch (propertyID)
+            {
+                case _NkStringPropertyID.kNkPropID_Name: return connected.Model;
+                case _NkStringPropertyID.kNkPropID_LensInfo: return connected.Lens;
+                default: throw new NotImplementedException();
+            }
         }
 
         public int GetBatteryLevel() => connected == null ? 0 : connected.BatteryLevel;
