@@ -51,21 +51,21 @@ namespace NikonCtrlLib {
             }
         }
         
-        public void UpdateProperty(_NkPropertyID a, string b) {
+        public void UpdateProperty(_NkPropertyID propertyID, string propertyCurrDesc) {
             if ((this.m_UpdatePropertyDelegate != null)) {
-                this.m_UpdatePropertyDelegate(a, b);
+                this.m_UpdatePropertyDelegate(propertyID, propertyCurrDesc);
             }
         }
         
-        public void UpdatePropertyDesc(_NkPropertyID a, string b, int c) {
+        public void UpdatePropertyDesc(_NkPropertyID propertyID, string propertyDesc, int propertyValue) {
             if ((this.m_UpdatePropertyDescDelegate != null)) {
-                this.m_UpdatePropertyDescDelegate(a, b, c);
+                this.m_UpdatePropertyDescDelegate(propertyID, propertyDesc, propertyValue);
             }
         }
         
-        public void ResetPropertyDesc(_NkPropertyID a, bool b) {
+        public void ResetPropertyDesc(_NkPropertyID propertyID, bool bEnableSet) {
             if ((this.m_ResetPropertyDescDelegate != null)) {
-                this.m_ResetPropertyDescDelegate(a, b);
+                this.m_ResetPropertyDescDelegate(propertyID, bEnableSet);
             }
         }
         
@@ -73,21 +73,21 @@ namespace NikonCtrlLib {
         /// The four integers are passed through in their original order without being checked, and
         /// the same holds for UpdateCropRect and UpdateVideoFrame.
         /// </summary>
-        public void PreDownloadComplete(int a, int b, int c, int d) {
+        public void PreDownloadComplete(int pImageData, int nImageSize, int nImageWidth, int nImageHeight) {
             if ((this.m_PreDownloadCompleteDelegate != null)) {
-                this.m_PreDownloadCompleteDelegate(a, b, c, d);
+                this.m_PreDownloadCompleteDelegate(pImageData, nImageSize, nImageWidth, nImageHeight);
             }
         }
         
-        public void DownloadComplete(string a) {
+        public void DownloadComplete(string szImageFile) {
             if ((this.m_DownloadCompleteDelegate != null)) {
-                this.m_DownloadCompleteDelegate(a);
+                this.m_DownloadCompleteDelegate(szImageFile);
             }
         }
         
-        public void UpdateCropRect(int a, int b, int c, int d) {
+        public void UpdateCropRect(int x, int y, int w, int h) {
             if ((this.m_UpdateCropRectDelegate != null)) {
-                this.m_UpdateCropRectDelegate(a, b, c, d);
+                this.m_UpdateCropRectDelegate(x, y, w, h);
             }
         }
         
@@ -97,9 +97,9 @@ namespace NikonCtrlLib {
             }
         }
         
-        public void CaptureError(string a) {
+        public void CaptureError(string szErrorCode) {
             if ((this.m_CaptureErrorDelegate != null)) {
-                this.m_CaptureErrorDelegate(a);
+                this.m_CaptureErrorDelegate(szErrorCode);
             }
         }
         
@@ -109,15 +109,15 @@ namespace NikonCtrlLib {
             }
         }
         
-        public void UpdateVideoFrame(int a, int b, int c, int d) {
+        public void UpdateVideoFrame(int pData, int nWidth, int nHeight, int nSize) {
             if ((this.m_UpdateVideoFrameDelegate != null)) {
-                this.m_UpdateVideoFrameDelegate(a, b, c, d);
+                this.m_UpdateVideoFrameDelegate(pData, nWidth, nHeight, nSize);
             }
         }
         
-        public void DownloadProgress(int a) {
+        public void DownloadProgress(int uPos) {
             if ((this.m_DownloadProgressDelegate != null)) {
-                this.m_DownloadProgressDelegate(a);
+                this.m_DownloadProgressDelegate(uPos);
             }
         }
         
