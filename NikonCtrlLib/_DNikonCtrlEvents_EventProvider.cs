@@ -46,15 +46,12 @@ namespace NikonCtrlLib
         private void Init()
         {
             IConnectionPoint pCP = null;
-            // Identifies the event interface whose connection point is requested. Guid(byte[])
-            // needs exactly 16 bytes in this order and throws for any other length.
-            Guid riid = new Guid(new byte[] { 
-                0x5d, 0x9d, 0x56, 40, 13, 0xa2, 11, 0x41, 0x81, 0x41, 0x56, 0x5b, 0x3f, 0x5d, 0xc6, 0xe0
-             });
+            // Identifies the event interface whose connection point is requested.
+            Guid riid = typeof(_DNikonCtrlEvents).GUID;
             // With this interop signature a failing HRESULT surfaces as an exception.
             // m_ConnectionPoint then stays null, so the next add call tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
-            this.m_ConnectionPoint = (IConnectionPoint) pCP;
+            this.m_ConnectionPoint = pCP;
             // The list is created only together with the connection point, so both are null or
             // both are set.
             this.m_aEventSinkHelpers = new ArrayList();
