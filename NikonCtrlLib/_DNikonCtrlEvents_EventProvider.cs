@@ -913,10 +913,10 @@ namespace NikonCtrlLib
         /// <summary>
         /// Advises this instance of the caller wanting to be informed about DownloadProgress events.
         /// </summary>
-        /// <param name="EventSink">Caller's implementation of the event.</param>
-        public void add_DownloadProgress(_DNikonCtrlEvents_DownloadProgressEventHandler EventSink)
+        /// <param name="eventSink">Caller's implementation of the event.</param>
+        public void add_DownloadProgress(_DNikonCtrlEvents_DownloadProgressEventHandler eventSink)
         {
-            _DNikonCtrlEvents_SinkHelper helper;
+            _DNikonCtrlEvents_SinkHelper sinkObject;
             int cookie;
             bool lockTaken = false;
             try
@@ -926,13 +926,12 @@ namespace NikonCtrlLib
                 {
                     this.Init();
                 }
-                helper = new _DNikonCtrlEvents_SinkHelper();
+                sinkObject = new _DNikonCtrlEvents_SinkHelper();
                 cookie = 0;
-                // Same steps as the other add methods, only with the parameter named EventSink.
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
-                helper.m_DownloadProgressDelegate = EventSink;
-                this.m_aEventSinkHelpers.Add(helper);
+                this.m_ConnectionPoint.Advise(sinkObject, out cookie);
+                sinkObject.m_dwCookie = cookie;
+                sinkObject.m_DownloadProgressDelegate = eventSink;
+                this.m_aEventSinkHelpers.Add(sinkObject);
             }
             finally
             {
@@ -944,10 +943,10 @@ namespace NikonCtrlLib
         }
 
         /// <summary>
-        /// Unadvices the specified event sink (remove the caller from the list of those interested in the event).
+        /// Unadvises the specified event sink (remove the caller from the list of those interested in the event).
         /// </summary>
-        /// <param name="EventSink">Caller's implementation of the event.</param>
-        public void remove_DownloadProgress(_DNikonCtrlEvents_DownloadProgressEventHandler EventSink)
+        /// <param name="eventSink">Caller's implementation of the event.</param>
+        public void remove_DownloadProgress(_DNikonCtrlEvents_DownloadProgressEventHandler eventSink)
         {
             bool lockTaken = false;
             try
@@ -961,7 +960,7 @@ namespace NikonCtrlLib
                         _DNikonCtrlEvents_SinkHelper helper = (_DNikonCtrlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                         // Matches only DownloadProgress delegates; a handler never added leaves
                         // everything as it was.
-                        if ((helper.m_DownloadProgressDelegate != null) && helper.m_DownloadProgressDelegate.Equals(EventSink))
+                        if ((helper.m_DownloadProgressDelegate != null) && helper.m_DownloadProgressDelegate.Equals(eventSink))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
