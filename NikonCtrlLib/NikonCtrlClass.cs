@@ -4,7 +4,7 @@ namespace NikonCtrlLib
 {
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("7CC6C590-9003-4AD8-9C85-DA45E8EB4F30")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(38)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | global::System.Runtime.InteropServices.TypeLibTypeFlags.FLicensed | global::System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("NikonCtrlLib._DNikonCtrlEvents\0\0")]
     public partial class NikonCtrlClass : global::NikonCtrlLib._DNikonCtrl, global::NikonCtrlLib.NikonCtrl, global::NikonCtrlLib._DNikonCtrlEvents_Event
